@@ -1699,6 +1699,13 @@ namespace AquAdvisor
 			// AquUnit object that the form passes to it.
 			string strOldDimension = AquMyList.AquUnit.AquTankDimension;
 			formUnitConfig.ShowDialog();
+			// With no tank entered yet there is nothing to convert; only the display follows the
+			// new units.
+			if (AquTextBoxLength.Text == "" || AquTextBoxDepth.Text == "" || AquTextBoxHeight.Text == "")
+			{
+				AquCalcDisplayTankSize();
+				return;
+			}
 			if (strOldDimension == "inch" && formUnitConfig.myAquUnit.AquTankDimension == "cm")
 			{
 				// Inches and centimetres are converted with a factor of 2.5 and truncated. For

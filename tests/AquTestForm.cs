@@ -24,6 +24,35 @@ namespace AquAdvisor.Tests
             return form;
         }
 
+        /// <summary>
+        /// Clicks Unit Config and answers its modal dialog from a timer: checks the named radio
+        /// buttons, then clicks Apply.
+        /// </summary>
+        public static void SetUnits(AquAdvisorForm form, params string[] radioButtons)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is FormUnitConfig)
+                    {
+                        timer.Stop();
+                        foreach (string name in radioButtons)
+                        {
+                            Find<RadioButton>(open, name).Checked = true;
+                        }
+                        Find<Button>(open, "UCButtonApply").PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            Find<Button>(form, "AquButtonUnitConfig").PerformClick();
+            timer.Dispose();
+        }
+
         public static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
