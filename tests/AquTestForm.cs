@@ -53,6 +53,32 @@ namespace AquAdvisor.Tests
             timer.Dispose();
         }
 
+        public static void SetTank(AquAdvisorForm form, string length, string depth, string height)
+        {
+            Find<TextBox>(form, "AquTextBoxLength").Text = length;
+            Find<TextBox>(form, "AquTextBoxDepth").Text = depth;
+            Find<TextBox>(form, "AquTextBoxHeight").Text = height;
+        }
+
+        /// <summary>
+        /// Picks the first species whose listed name starts with the given text, sets the
+        /// quantity and clicks Add/Update.
+        /// </summary>
+        public static void Add(AquAdvisorForm form, string name, int quantity)
+        {
+            ListBox list = Find<ListBox>(form, "AquListBoxChooser");
+            foreach (object item in list.Items)
+            {
+                if (item.ToString().StartsWith(name))
+                {
+                    list.SelectedItem = item;
+                    break;
+                }
+            }
+            Find<TextBox>(form, "AquTextBoxQuantity").Text = quantity.ToString();
+            Find<Button>(form, "AquButtonAdd").PerformClick();
+        }
+
         public static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
