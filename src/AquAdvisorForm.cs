@@ -1067,7 +1067,7 @@ namespace AquAdvisor
 				for (int c = 0; c < AquMyList.AquListSizeSelected; c++)
 				{
 					// d starts at c and the c != d test skips the diagonal, so each unordered pair
-					// is visited once. That is why most checks below are written in both
+					// is visited once. That is why the checks below are written in both
 					// directions.
 					for (int d = c; d < AquMyList.AquListSizeSelected; d++)
 					{
@@ -1122,6 +1122,16 @@ namespace AquAdvisor
 								AquWarn = true;
 							}
 
+							if (AquMyList.AquListItemSelected[d].AquAggrBreedFactor > (AquMyList.AquListItemSelected[c].AquAggrDefend + 1) &&
+							        AquMyList.AquListItemSelected[d].AquNumSelected > 1 &&
+							        AquMyList.AquTank.AquLength * AquMyList.AquTank.AquDpeth <= AquMyList.AquListItemSelected[d].AquMinSpace +
+							        AquMyList.AquListItemSelected[c].AquMinSpace)
+							{
+								AquTextBoxError.AppendText("Warning: " + AquMyList.AquListItemSelected[d].AquComName + " is too aggressive during breeding time to co-exist with " +
+									AquMyList.AquListItemSelected[c].AquComName + " in this tank. A larger tank or just one is recomended.\r\n");
+								AquWarn = true;
+							}
+
 							// check temp diff
 							if (AquMyList.AquListItemSelected[c].AquTempHigh < AquMyList.AquListItemSelected[d].AquTempLow)
 							{
@@ -1143,6 +1153,15 @@ namespace AquAdvisor
 							    if (AquMyList.AquListItemSelected[d].AquDiet != "H")
 							    {
 									AquTextBoxError.AppendText("Warning: " + AquMyList.AquListItemSelected[c].AquComName + " requires a vegetarian diet.\r\n");
+									AquWarn = true;
+							    }
+							}
+
+							if (AquMyList.AquListItemSelected[d].AquDiet == "H")
+							{
+							    if (AquMyList.AquListItemSelected[c].AquDiet != "H")
+							    {
+									AquTextBoxError.AppendText("Warning: " + AquMyList.AquListItemSelected[d].AquComName + " requires a vegetarian diet.\r\n");
 									AquWarn = true;
 							    }
 							}

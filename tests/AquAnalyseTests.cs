@@ -35,11 +35,13 @@ namespace AquAdvisor.Tests
         [InlineData("Warning: Angelfish is too aggressive to co-exist with Cherry Barb.", "Angelfish", 1, "Cherry Barb", 6)]
         // Convict breeds at 5, over Neon's defence 1 plus 1, and 360 <= 360 + 128.
         [InlineData("Warning: Convict is too aggressive during breeding time to co-exist with Neon Tetra in this tank. A larger tank or just one is recomended.", "Convict", 2, "Neon Tetra", 6)]
+        [InlineData("Warning: Convict is too aggressive during breeding time to co-exist with Neon Tetra in this tank. A larger tank or just one is recomended.", "Neon Tetra", 6, "Convict", 2)]
         // Zebra Danio 18 - 24 C, Bolivian Ram 25 - 26 C.
         [InlineData("Warning: Bolivian Ram requires higher water temperature than Zebra Danio.", "Zebra Danio", 6, "Bolivian Ram", 1)]
         [InlineData("Warning: Bolivian Ram requires higher water temperature than Zebra Danio.", "Bolivian Ram", 1, "Zebra Danio", 6)]
         [InlineData("Warning: Common ideal water temperature could not be determined for all selected species due to different water temperature requirements.", "Zebra Danio", 6, "Bolivian Ram", 1)]
         [InlineData("Warning: Molly requires a vegetarian diet.", "Molly", 3, "Platy", 3)]
+        [InlineData("Warning: Molly requires a vegetarian diet.", "Platy", 3, "Molly", 3)]
         // Discus needs a height of 18.
         [InlineData("Warning: Discus requires a taller tank.", "Discus", 6)]
         public void AnalyseWarns(string warning, params object[] stock)
