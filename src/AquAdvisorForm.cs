@@ -792,7 +792,7 @@ namespace AquAdvisor
 
         private void AquButtonAdd_Click(object sender, EventArgs e)
         {
-			int c, p = 0, h;
+			int c, p = 0, h, iQuantity;
 			AquLength aqLen = new AquLength();
             AquTextBoxError.Text = "";
 
@@ -802,7 +802,7 @@ namespace AquAdvisor
                 return;
             }
 
-            if (AquTextBoxQuantity.Text == "")
+            if (!int.TryParse(AquTextBoxQuantity.Text, out iQuantity))
             {
                 AquTextBoxError.Text = "Error: You must specify the quantity of the selected species.";
                 return;
@@ -825,7 +825,7 @@ namespace AquAdvisor
                 {
                     // For a species that is already selected, only the quantity changes. The whole
                     // grid is rebuilt so its rows stay in the same order as the selected array.
-                    AquMyList.AquListItemSelected[c].AquNumSelected = Convert.ToInt32(AquTextBoxQuantity.Text);
+                    AquMyList.AquListItemSelected[c].AquNumSelected = iQuantity;
                     AquDataGridViewChosen.Rows.Clear();
                     for (int num = 0; num < AquMyList.AquListSizeSelected; num++)
                     {
@@ -853,7 +853,7 @@ namespace AquAdvisor
             }
 			// A new species is appended to the grid and the selected array at the same position.
 			// This pairing is what Remove depends on.
-			AquMyList.AquListItem[p].AquNumSelected = Convert.ToInt32(AquTextBoxQuantity.Text);
+			AquMyList.AquListItem[p].AquNumSelected = iQuantity;
 			aqLen.Set(AquMyList.AquListItem[p].AquSize, "inch");
 			h = (int)aqLen.Get(AquMyList.AquUnit.AquTankDimension);
 

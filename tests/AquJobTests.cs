@@ -92,6 +92,12 @@ namespace AquAdvisor.Tests
                 Assert.Equal("Neon Tetra   (Paracheirodon innesi)", grid.Rows[0].Cells[1].Value);
                 // 1.6 inches, truncated.
                 Assert.Equal("1 inch", grid.Rows[0].Cells[2].Value);
+
+                // A quantity that is not a whole number is refused like an empty one.
+                AquTestForm.Find<TextBox>(form, "AquTextBoxQuantity").Text = "1.5";
+                AquTestForm.Find<Button>(form, "AquButtonAdd").PerformClick();
+                Assert.Equal("Error: You must specify the quantity of the selected species.", AquTestForm.Find<TextBox>(form, "AquTextBoxError").Text);
+                Assert.Equal(8, grid.Rows[0].Cells[0].Value);
             }
         }
 
