@@ -1455,9 +1455,9 @@ namespace AquAdvisor
         }
 
         /// <summary>
-        /// This returns true for keys to suppress: anything outside key codes 48 to 57 except the
-        /// listed editing and navigation keys. Numpad digits fall outside that range and are
-        /// blocked.
+        /// This returns true for keys to suppress: anything outside key codes 48 to 57, or with
+        /// Shift held, except the listed editing and navigation keys. Numpad digits fall outside
+        /// that range and are blocked.
         /// </summary>
         private bool AquIsValidKey(KeyEventArgs e)
         {
@@ -1475,7 +1475,7 @@ namespace AquAdvisor
             }
             else
             {
-                if (e.KeyValue < 48 || e.KeyValue > 57)
+                if (e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
                     aquIsValid = true;
             }
 

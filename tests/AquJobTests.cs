@@ -159,7 +159,7 @@ namespace AquAdvisor.Tests
                 MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
                 foreach (string name in new[] { "AquTextBoxLength", "AquTextBoxDepth", "AquTextBoxHeight" })
                 {
-                    foreach (Keys key in new[] { Keys.D7, Keys.Back, Keys.A, Keys.OemPeriod, Keys.NumPad7 })
+                    foreach (Keys key in new[] { Keys.D7, Keys.Back, Keys.A, Keys.OemPeriod, Keys.NumPad7, Keys.D7 | Keys.Shift })
                     {
                         KeyEventArgs args = new KeyEventArgs(key);
                         keyDown.Invoke(AquTestForm.Find<TextBox>(form, name), new object[] { args });
