@@ -715,14 +715,19 @@ namespace AquAdvisor
 
 
 			int iA, iB, iC;
+			AquLength aqLength = new AquLength();
 			// TryParse leaves 0 when a box is blank or not a number.
 			int.TryParse(AquTextBoxLength.Text, out iA);
 			int.TryParse(AquTextBoxDepth.Text, out iB);
 			int.TryParse(AquTextBoxHeight.Text, out iC);
 
-			AquMyList.AquTank.AquLength = iA;
-			AquMyList.AquTank.AquDpeth = iB;
-			AquMyList.AquTank.AquHeight = iC;
+			// The saved dimensions are in the saved unit; AquTank holds whole inches.
+			aqLength.Set(iA, AquMyList.AquUnit.AquTankDimension);
+			AquMyList.AquTank.AquLength = (int) aqLength.Get("inch");
+			aqLength.Set(iB, AquMyList.AquUnit.AquTankDimension);
+			AquMyList.AquTank.AquDpeth = (int) aqLength.Get("inch");
+			aqLength.Set(iC, AquMyList.AquUnit.AquTankDimension);
+			AquMyList.AquTank.AquHeight = (int) aqLength.Get("inch");
             // This recalculates with the units that were just loaded.
             AquCalcDisplayTankSize();
         }
@@ -917,7 +922,7 @@ namespace AquAdvisor
 			iHeight = (int) aqLength.Get("inch");
 
 			// convert from inch to gallon;
-            dblGallon = (iLength * iDepth * iHeight) / 100 / 2.31;
+            dblGallon = (iLength * iDepth * iHeight) / 100.0 / 2.31;
 			// The gallon figure is converted to the chosen volume unit for display only.
 			aqVolume.SetGallon(dblGallon);
 			dblGallon = aqVolume.Get(AquMyList.AquUnit.AquTankVolume);
@@ -943,6 +948,7 @@ namespace AquAdvisor
 			int iB;
 			int iC;
 			double dblGallon;
+			AquLength aqLength = new AquLength();
 			AquRegKey = Registry.CurrentUser.OpenSubKey("Software\\AquAdvisor\\TankDimension", true);
 			if (AquRegKey == null)
 			{
@@ -966,11 +972,15 @@ namespace AquAdvisor
 			AquRegKey.Close();
 
 
-			iA = Convert.ToInt32(AquTextBoxLength.Text);
-			iB = Convert.ToInt32(AquTextBoxDepth.Text);
-			iC = Convert.ToInt32(AquTextBoxHeight.Text);
-			// AquTank receives the typed values in the current unit, not inches.
-			dblGallon = (iA * iB * iC) / 100 / 2.31;
+			// AquTank receives the typed values converted to whole inches, as the size filter
+			// compares them with minimum spaces in inches.
+			aqLength.Set(Convert.ToInt32(AquTextBoxLength.Text), AquMyList.AquUnit.AquTankDimension);
+			iA = (int) aqLength.Get("inch");
+			aqLength.Set(Convert.ToInt32(AquTextBoxDepth.Text), AquMyList.AquUnit.AquTankDimension);
+			iB = (int) aqLength.Get("inch");
+			aqLength.Set(Convert.ToInt32(AquTextBoxHeight.Text), AquMyList.AquUnit.AquTankDimension);
+			iC = (int) aqLength.Get("inch");
+			dblGallon = (iA * iB * iC) / 100.0 / 2.31;
 			AquMyList.AquTank.AquLength = iA;
 			AquMyList.AquTank.AquDpeth = iB;
 			AquMyList.AquTank.AquHeight = iC;
@@ -1013,13 +1023,15 @@ namespace AquAdvisor
 
             // check min space
             iHeight = Convert.ToInt32(AquTextBoxHeight.Text);
-            double dblGallon = (iLength * iDepth * iHeight) / 100 / 2.31;
+			aqLength.Set(iHeight, AquMyList.AquUnit.AquTankDimension);
+			iHeight = (int) aqLength.Get("inch");
+            double dblGallon = (iLength * iDepth * iHeight) / 100.0 / 2.31;
             int iFishy = 0;
             signalLevelWillKill = 0;
 			bool AquWarn = false;
 
-			// Tank values are stored here with length and depth in inches, and the breeding check
-			// below relies on them. Height is kept as typed.
+			// Tank values are stored here in inches, and the breeding and height checks below rely
+			// on them.
 			AquMyList.AquTank.AquLength = iLength;
 			AquMyList.AquTank.AquDpeth = iDepth;
 			AquMyList.AquTank.AquHeight = iHeight;
@@ -1039,9 +1051,9 @@ namespace AquAdvisor
 			        signalLevelWillKill += Math.Pow(dblSize, 1.2) * iNum * (double)dblBioFactor;
 			        iFishy += AquMyList.AquListItemSelected[c].AquNumSelected;
 
-			        // This compares against the length and depth text as typed in the current
-			        // dimension unit, not the inch values computed above.
-			        if (dblTmpMinSpace > Convert.ToInt32(AquTextBoxLength.Text) * Convert.ToInt32(AquTextBoxDepth.Text))
+			        // Minimum space is in square inches, so it is compared with the inch values
+			        // computed above.
+			        if (dblTmpMinSpace > iLength * iDepth)
 					{
 						AquTextBoxError.AppendText("Warning: " + AquMyList.AquListItemSelected[c].AquComName + " requires a larger tank.\r\n");
 						AquWarn = true;

@@ -53,6 +53,26 @@ namespace AquAdvisor.Tests
         }
 
         [Fact]
+        public void CentimetreTankIsCheckedInInches()
+        {
+            AquTestForm.Forget();
+            using (AquAdvisorForm form = AquTestForm.Open())
+            {
+                AquTestForm.SetUnits(form, "UCRadioButtonTankCM");
+                // 75 x 30 x 40 cm is 29 x 11 x 15 whole inches: under the Oscar's 1296 square
+                // inches and the Discus's height of 18.
+                AquTestForm.SetTank(form, "75", "30", "40");
+                AquTestForm.Add(form, "Oscar", 1);
+                AquTestForm.Add(form, "Discus", 6);
+                AquTestForm.Find<Button>(form, "AquButtonAnalyse").PerformClick();
+
+                string report = AquTestForm.Find<TextBox>(form, "AquTextBoxError").Text;
+                Assert.Contains("Warning: Oscar requires a larger tank.\r\n", report);
+                Assert.Contains("Warning: Discus requires a taller tank.\r\n", report);
+            }
+        }
+
+        [Fact]
         public void OverfullTankFillsTheBar()
         {
             AquTestForm.Forget();

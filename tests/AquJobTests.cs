@@ -45,13 +45,17 @@ namespace AquAdvisor.Tests
             }
         }
 
-        [Fact]
-        public void TankSizeFilterUsesTheRememberedTank()
+        [Theory]
+        [InlineData("UCRadioButtonTankInch", "30", "12")]
+        // 77 x 31 cm is 30 x 12 whole inches.
+        [InlineData("UCRadioButtonTankCM", "77", "31")]
+        public void TankSizeFilterUsesTheRememberedTank(string unit, string length, string depth)
         {
             AquTestForm.Forget();
             using (AquAdvisorForm form = AquTestForm.Open())
             {
-                AquTestForm.SetTank(form, "30", "12", "12");
+                AquTestForm.SetUnits(form, unit);
+                AquTestForm.SetTank(form, length, depth, "12");
                 AquTestForm.Find<Button>(form, "AquButtonSetTank").PerformClick();
                 // Typed but not remembered: the filter still uses 30 x 12 = 360.
                 AquTestForm.Find<TextBox>(form, "AquTextBoxLength").Text = "48";
@@ -60,6 +64,12 @@ namespace AquAdvisor.Tests
                 // 70 species need less than 360 square inches.
                 Assert.Equal(70, AquTestForm.Find<ListBox>(form, "AquListBoxChooser").Items.Count);
                 Assert.DoesNotContain("Angelfish   (Pterophyllum scalare)", AquTestForm.Find<ListBox>(form, "AquListBoxChooser").Items.Cast<string>());
+            }
+            // The next start filters by the same remembered tank.
+            using (AquAdvisorForm form = AquTestForm.Open())
+            {
+                AquTestForm.Find<CheckBox>(form, "AquCheckBoxFilterCompTankSize").Checked = true;
+                Assert.Equal(70, AquTestForm.Find<ListBox>(form, "AquListBoxChooser").Items.Count);
             }
         }
 
@@ -137,16 +147,16 @@ namespace AquAdvisor.Tests
             {
                 TextBox volume = AquTestForm.Find<TextBox>(form, "AquTextBoxTankSize");
 
-                // 30 * 12 * 12 / 100 = 43 (whole), / 2.31 = 18.6
+                // 30 * 12 * 12 / 231 = 18.7
                 AquTestForm.SetTank(form, "30", "12", "12");
-                Assert.Equal("Your tank volume is 18.6 gallon", volume.Text);
+                Assert.Equal("Your tank volume is 18.7 gallon", volume.Text);
 
                 AquTestForm.Find<ComboBox>(form, "AquComboBoxPreTanks").SelectedItem = "55g";
                 Assert.Equal("48", AquTestForm.Find<TextBox>(form, "AquTextBoxLength").Text);
                 Assert.Equal("12", AquTestForm.Find<TextBox>(form, "AquTextBoxDepth").Text);
                 Assert.Equal("22", AquTestForm.Find<TextBox>(form, "AquTextBoxHeight").Text);
-                // 48 * 12 * 22 / 100 = 126 (whole), / 2.31 = 54.5
-                Assert.Equal("Your tank volume is 54.5 gallon", volume.Text);
+                // 48 * 12 * 22 / 231 = 54.9
+                Assert.Equal("Your tank volume is 54.9 gallon", volume.Text);
             }
         }
 

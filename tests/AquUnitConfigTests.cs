@@ -37,12 +37,12 @@ namespace AquAdvisor.Tests
                 AquTestForm.SetTank(form, "48", "12", "22");
                 AquTestForm.SetUnits(form, "UCRadioButtonTankCM", "UCRadioButtonTankLitre", "UCRadioButtonTempFahrenheit");
 
-                // Times 2.5: 120 x 30 x 55 cm, which is 47 x 11 x 21 whole inches; 10857 / 100 =
-                // 108, / 2.31 * 4.4 = 205.7 litres.
+                // Times 2.5: 120 x 30 x 55 cm, which is 47 x 11 x 21 whole inches; 10857 / 231 =
+                // 47 gallons, * 4.4 = 206.8 litres.
                 Assert.Equal("120", length.Text);
                 Assert.Equal("30", AquTestForm.Find<TextBox>(form, "AquTextBoxDepth").Text);
                 Assert.Equal("55", AquTestForm.Find<TextBox>(form, "AquTextBoxHeight").Text);
-                Assert.Equal("Your tank volume is 205.7 litre", AquTestForm.Find<TextBox>(form, "AquTextBoxTankSize").Text);
+                Assert.Equal("Your tank volume is 206.8 litre", AquTestForm.Find<TextBox>(form, "AquTextBoxTankSize").Text);
                 using (RegistryKey tank = Registry.CurrentUser.OpenSubKey("Software\\AquAdvisor\\TankDimension"))
                 {
                     Assert.Equal("120", tank.GetValue("Length"));
