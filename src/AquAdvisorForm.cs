@@ -725,7 +725,7 @@ namespace AquAdvisor
 			aqLength.Set(iA, AquMyList.AquUnit.AquTankDimension);
 			AquMyList.AquTank.AquLength = (int) aqLength.Get("inch");
 			aqLength.Set(iB, AquMyList.AquUnit.AquTankDimension);
-			AquMyList.AquTank.AquDpeth = (int) aqLength.Get("inch");
+			AquMyList.AquTank.AquDepth = (int) aqLength.Get("inch");
 			aqLength.Set(iC, AquMyList.AquUnit.AquTankDimension);
 			AquMyList.AquTank.AquHeight = (int) aqLength.Get("inch");
             // This recalculates with the units that were just loaded.
@@ -982,7 +982,7 @@ namespace AquAdvisor
 			iC = (int) aqLength.Get("inch");
 			dblGallon = (iA * iB * iC) / 100.0 / 2.31;
 			AquMyList.AquTank.AquLength = iA;
-			AquMyList.AquTank.AquDpeth = iB;
+			AquMyList.AquTank.AquDepth = iB;
 			AquMyList.AquTank.AquHeight = iC;
 			AquMyList.AquTank.AquGallon = dblGallon;
 
@@ -1033,7 +1033,7 @@ namespace AquAdvisor
 			// Tank values are stored here in inches, and the breeding and height checks below rely
 			// on them.
 			AquMyList.AquTank.AquLength = iLength;
-			AquMyList.AquTank.AquDpeth = iDepth;
+			AquMyList.AquTank.AquDepth = iDepth;
 			AquMyList.AquTank.AquHeight = iHeight;
 			AquMyList.AquTank.AquGallon = dblGallon;
 
@@ -1126,7 +1126,7 @@ namespace AquAdvisor
 							// check aggressive breeding
 							if (AquMyList.AquListItemSelected[c].AquAggrBreedFactor > (AquMyList.AquListItemSelected[d].AquAggrDefend + 1) &&
 							        AquMyList.AquListItemSelected[c].AquNumSelected > 1 &&
-							        AquMyList.AquTank.AquLength * AquMyList.AquTank.AquDpeth <= AquMyList.AquListItemSelected[c].AquMinSpace +
+							        AquMyList.AquTank.AquLength * AquMyList.AquTank.AquDepth <= AquMyList.AquListItemSelected[c].AquMinSpace +
 							        AquMyList.AquListItemSelected[d].AquMinSpace)
 							{
 								AquTextBoxError.AppendText("Warning: " + AquMyList.AquListItemSelected[c].AquComName + " is too aggressive during breeding time to co-exist with " +
@@ -1136,7 +1136,7 @@ namespace AquAdvisor
 
 							if (AquMyList.AquListItemSelected[d].AquAggrBreedFactor > (AquMyList.AquListItemSelected[c].AquAggrDefend + 1) &&
 							        AquMyList.AquListItemSelected[d].AquNumSelected > 1 &&
-							        AquMyList.AquTank.AquLength * AquMyList.AquTank.AquDpeth <= AquMyList.AquListItemSelected[d].AquMinSpace +
+							        AquMyList.AquTank.AquLength * AquMyList.AquTank.AquDepth <= AquMyList.AquListItemSelected[d].AquMinSpace +
 							        AquMyList.AquListItemSelected[c].AquMinSpace)
 							{
 								AquTextBoxError.AppendText("Warning: " + AquMyList.AquListItemSelected[d].AquComName + " is too aggressive during breeding time to co-exist with " +
@@ -1285,7 +1285,7 @@ namespace AquAdvisor
         {
             // The size filter uses the remembered tank footprint. A species passes only when that
             // footprint is strictly larger than its minimum space.
-            double dblMinSpace = AquMyList.AquTank.AquLength * AquMyList.AquTank.AquDpeth;
+            double dblMinSpace = AquMyList.AquTank.AquLength * AquMyList.AquTank.AquDepth;
             AquListBoxChooser.BeginUpdate();
             AquListBoxChooser.Items.Clear();
 

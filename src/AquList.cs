@@ -121,7 +121,7 @@ namespace AquAdvisor
 
             // Zero dimensions mean no tank has been entered yet. Size filtering starts off, so
             // zero values do not exclude every species.
-            AquTank.AquDpeth = 0;
+            AquTank.AquDepth = 0;
             AquTank.AquGallon = 0;
             AquTank.AquHeight = 0;
             AquTank.AquLength = 0;

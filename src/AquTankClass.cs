@@ -6,7 +6,7 @@ namespace AquAdvisor
     internal class AquTankClass
     {
         public int AquLength;
-        public int AquDpeth;
+        public int AquDepth;
         public int AquHeight;
         public double AquGallon;
         public bool boolFilterByTankSize;
