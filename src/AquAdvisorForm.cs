@@ -996,7 +996,7 @@ namespace AquAdvisor
 			int iHeight;
 			int iStockLevel;
 
-			double signalLevelWillKill;
+			double dblBioLoad;
 
 			AquLength aqLength = new AquLength();
             AquTextBoxError.Text = "";
@@ -1027,7 +1027,7 @@ namespace AquAdvisor
 			iHeight = (int) aqLength.Get("inch");
             double dblGallon = (iLength * iDepth * iHeight) / 100.0 / 2.31;
             int iFishy = 0;
-            signalLevelWillKill = 0;
+            dblBioLoad = 0;
 			bool AquWarn = false;
 
 			// Tank values are stored here in inches, and the breeding and height checks below rely
@@ -1048,7 +1048,7 @@ namespace AquAdvisor
 			    {
 			        // Each species adds size^1.2 * count * bio-factor to the bioload. For 6 fish
 			        // of size 2 with factor 1 that is 2.297 * 6 = 13.8.
-			        signalLevelWillKill += Math.Pow(dblSize, 1.2) * iNum * (double)dblBioFactor;
+			        dblBioLoad += Math.Pow(dblSize, 1.2) * iNum * (double)dblBioFactor;
 			        iFishy += AquMyList.AquListItemSelected[c].AquNumSelected;
 
 			        // Minimum space is in square inches, so it is compared with the inch values
@@ -1234,7 +1234,7 @@ namespace AquAdvisor
 
 
 			// calculate stock level %
-            iStockLevel = (int)Math.Pow(((signalLevelWillKill + 7) * 1200 / ((iLength * iDepth) - 100)), 0.8);
+            iStockLevel = (int)Math.Pow(((dblBioLoad + 7) * 1200 / ((iLength * iDepth) - 100)), 0.8);
             // Stock level is ((bioload + 7) * 1200 / (floor area in square inches - 100)) ^ 0.8,
             // truncated. With no fish in a 30 x 12 inch tank it is (7 * 1200 / 260)^0.8 =
             // 32.3^0.8, which comes to 16%. The divisor is always positive here because areas of
