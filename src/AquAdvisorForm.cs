@@ -1039,7 +1039,7 @@ namespace AquAdvisor
 
 			for (int c = 0; c < AquMyList.AquListSizeSelected; c++)
 			{
-			    double dblSize = (double)AquMyList.AquListItemSelected[c].AquSize;
+			    double dblSize = AquMyList.AquListItemSelected[c].AquSize;
 			    int iNum = AquMyList.AquListItemSelected[c].AquNumSelected;
 			    double dblBioFactor = AquMyList.AquListItemSelected[c].AquBioFactor;
 			    double dblTmpMinSpace = AquMyList.AquListItemSelected[c].AquMinSpace;
@@ -1048,7 +1048,7 @@ namespace AquAdvisor
 			    {
 			        // Each species adds size^1.2 * count * bio-factor to the bioload. For 6 fish
 			        // of size 2 with factor 1 that is 2.297 * 6 = 13.8.
-			        dblBioLoad += Math.Pow(dblSize, 1.2) * iNum * (double)dblBioFactor;
+			        dblBioLoad += Math.Pow(dblSize, 1.2) * iNum * dblBioFactor;
 			        iFishy += AquMyList.AquListItemSelected[c].AquNumSelected;
 
 			        // Minimum space is in square inches, so it is compared with the inch values
