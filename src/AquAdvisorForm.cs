@@ -447,7 +447,7 @@ namespace AquAdvisor
             this.AquTextBoxFilter.Name = "AquTextBoxFilter";
             this.AquTextBoxFilter.Size = new System.Drawing.Size(140, 20);
             this.AquTextBoxFilter.TabIndex = 0;
-            this.AquTextBoxFilter.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.AquTextBoxFilter.TextChanged += new System.EventHandler(this.AquTextBoxFilter_TextChanged);
             // 
             // AquTextBoxFishInfo
             // 
@@ -1281,7 +1281,7 @@ namespace AquAdvisor
             }
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void AquTextBoxFilter_TextChanged(object sender, EventArgs e)
         {
             // The size filter uses the remembered tank footprint. A species passes only when that
             // footprint is strictly larger than its minimum space.
@@ -1710,7 +1710,7 @@ namespace AquAdvisor
         private void AquCheckBoxFilterCompTankSize_CheckedChanged(object sender, EventArgs e)
         {
 			AquMyList.AquTank.boolFilterByTankSize = AquCheckBoxFilterCompTankSize.Checked;
-            textBox1_TextChanged(sender, e);
+            AquTextBoxFilter_TextChanged(sender, e);
         }
 
         private void AquButtonProfile_Click(object sender, EventArgs e)
