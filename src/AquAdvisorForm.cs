@@ -1471,11 +1471,11 @@ namespace AquAdvisor
         /// Shift held, except the listed editing and navigation keys. Numpad digits fall outside
         /// that range and are blocked.
         /// </summary>
-        private bool AquIsValidKey(KeyEventArgs e)
+        private bool AquIsInvalidKey(KeyEventArgs e)
         {
-            bool aquIsValid;
+            bool aquIsInvalid;
 
-            aquIsValid = false;
+            aquIsInvalid = false;
 
             if (e.KeyCode == Keys.Back ||
                 e.KeyCode == Keys.Home ||
@@ -1488,27 +1488,27 @@ namespace AquAdvisor
             else
             {
                 if (e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
-                    aquIsValid = true;
+                    aquIsInvalid = true;
             }
 
-            return aquIsValid;
+            return aquIsInvalid;
         }
 
         private void AquTextBoxLength_KeyDown(object sender, KeyEventArgs e)
         {
-            if (AquIsValidKey(e))
+            if (AquIsInvalidKey(e))
                 e.SuppressKeyPress = true;
         }
 
         private void AquTextBoxDepth_KeyDown(object sender, KeyEventArgs e)
         {
-            if (AquIsValidKey(e))
+            if (AquIsInvalidKey(e))
                 e.SuppressKeyPress = true;
         }
 
         private void AquTextBoxHeight_KeyDown(object sender, KeyEventArgs e)
         {
-            if (AquIsValidKey(e))
+            if (AquIsInvalidKey(e))
                 e.SuppressKeyPress = true;
         }
 
