@@ -1467,7 +1467,7 @@ namespace AquAdvisor
         }
 
         /// <summary>
-        /// This returns true for keys to suppress: anything outside key codes 48 to 57, or with
+        /// This returns true for keys to suppress: anything outside Keys.D0 to Keys.D9, or with
         /// Shift held, except the listed editing and navigation keys. Numpad digits fall outside
         /// that range and are blocked.
         /// </summary>
@@ -1487,7 +1487,7 @@ namespace AquAdvisor
             }
             else
             {
-                if (e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
+                if (e.Shift || e.KeyValue < (int)Keys.D0 || e.KeyValue > (int)Keys.D9)
                     aquIsInvalid = true;
             }
 
