@@ -875,9 +875,8 @@ namespace AquAdvisor
                 AquMyList.AquListItem[p].AquDiet);
 
 
-            AquMyList.AquListItemSelected[AquMyList.AquListSizeSelected] = new AquClass();
-            // The fresh instance is replaced at once by the master entry, so the quantity set at
-            // 840 is what the selected list sees.
+            // The selected slot holds the master entry itself, so the quantity set above is what
+            // the selected list sees.
             AquMyList.AquListItemSelected[AquMyList.AquListSizeSelected] = AquMyList.AquListItem[p];
             // AquMasterIndex ties the selected entry back to its master row for the group-size
             // check in Analyse.
