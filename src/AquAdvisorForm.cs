@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Microsoft;
-using System.Windows;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
