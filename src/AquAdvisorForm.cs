@@ -712,19 +712,19 @@ namespace AquAdvisor
 			AquLabelHeight.Text = AquMyList.AquUnit.AquTankDimension;
 
 
-			int iA, iB, iC;
+			int iLength, iDepth, iHeight;
 			AquLength aqLength = new AquLength();
 			// TryParse leaves 0 when a box is blank or not a number.
-			int.TryParse(AquTextBoxLength.Text, out iA);
-			int.TryParse(AquTextBoxDepth.Text, out iB);
-			int.TryParse(AquTextBoxHeight.Text, out iC);
+			int.TryParse(AquTextBoxLength.Text, out iLength);
+			int.TryParse(AquTextBoxDepth.Text, out iDepth);
+			int.TryParse(AquTextBoxHeight.Text, out iHeight);
 
 			// The saved dimensions are in the saved unit; AquTank holds whole inches.
-			aqLength.Set(iA, AquMyList.AquUnit.AquTankDimension);
+			aqLength.Set(iLength, AquMyList.AquUnit.AquTankDimension);
 			AquMyList.AquTank.AquLength = (int) aqLength.Get("inch");
-			aqLength.Set(iB, AquMyList.AquUnit.AquTankDimension);
+			aqLength.Set(iDepth, AquMyList.AquUnit.AquTankDimension);
 			AquMyList.AquTank.AquDepth = (int) aqLength.Get("inch");
-			aqLength.Set(iC, AquMyList.AquUnit.AquTankDimension);
+			aqLength.Set(iHeight, AquMyList.AquUnit.AquTankDimension);
 			AquMyList.AquTank.AquHeight = (int) aqLength.Get("inch");
             // This recalculates with the units that were just loaded.
             AquCalcDisplayTankSize();
@@ -941,9 +941,9 @@ namespace AquAdvisor
 
 			RegistryKey AquRegKey;
 
-			int iA;
-			int iB;
-			int iC;
+			int iLength;
+			int iDepth;
+			int iHeight;
 			double dblGallon;
 			AquLength aqLength = new AquLength();
 			AquRegKey = Registry.CurrentUser.OpenSubKey("Software\\AquAdvisor\\TankDimension", true);
@@ -972,15 +972,15 @@ namespace AquAdvisor
 			// AquTank receives the typed values converted to whole inches, as the size filter
 			// compares them with minimum spaces in inches.
 			aqLength.Set(Convert.ToInt32(AquTextBoxLength.Text), AquMyList.AquUnit.AquTankDimension);
-			iA = (int) aqLength.Get("inch");
+			iLength = (int) aqLength.Get("inch");
 			aqLength.Set(Convert.ToInt32(AquTextBoxDepth.Text), AquMyList.AquUnit.AquTankDimension);
-			iB = (int) aqLength.Get("inch");
+			iDepth = (int) aqLength.Get("inch");
 			aqLength.Set(Convert.ToInt32(AquTextBoxHeight.Text), AquMyList.AquUnit.AquTankDimension);
-			iC = (int) aqLength.Get("inch");
-			dblGallon = (iA * iB * iC) / 100.0 / 2.31;
-			AquMyList.AquTank.AquLength = iA;
-			AquMyList.AquTank.AquDepth = iB;
-			AquMyList.AquTank.AquHeight = iC;
+			iHeight = (int) aqLength.Get("inch");
+			dblGallon = (iLength * iDepth * iHeight) / 100.0 / 2.31;
+			AquMyList.AquTank.AquLength = iLength;
+			AquMyList.AquTank.AquDepth = iDepth;
+			AquMyList.AquTank.AquHeight = iHeight;
 			AquMyList.AquTank.AquGallon = dblGallon;
 
 			AquButtonSetTank.Enabled = false;
